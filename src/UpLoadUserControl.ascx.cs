@@ -103,10 +103,10 @@ public partial class UpLoadUserControl : System.Web.UI.UserControl
                 // upload folder.
                 string fileName = System.IO.Path.GetFileName(postedFile.FileName);
 
-                System.IO.FileInfo outFile = new System.IO.FileInfo(fileName);
                 string msg = string.Empty;
                 if (fileName != string.Empty)
                 {
+                    System.IO.FileInfo outFile = new System.IO.FileInfo(fileName);
                     // Lower-casing makes the check accept ".ZIP" as well as ".zip".
                     if (outFile.Extension.ToLower() == ".zip")
                     {

@@ -1,4 +1,4 @@
-<%@ Control Language="C#" AutoEventWireup="true" Inherits="UpLoadUserControl" %>
+<%@ Control Language="C#" AutoEventWireup="true" CodeFile="UpLoadUserControl.ascx.cs" Inherits="UpLoadUserControl" %>
 <table>
     <tr>
 		<td width="350px">
