@@ -2,10 +2,10 @@
 # Builds and tests the site: serves a copy of src/ with start.sh on port 8081 (ASP.NET compiles
 # it on the first request) and runs the tests in tests/ against it over HTTP.
 cd "$(dirname "$0")"
-if ! command -v fastcgi-mono-server4 >/dev/null || ! command -v nginx >/dev/null \
-    || ! /usr/bin/python3 -c 'import pytest, requests' 2>/dev/null; then
+# start.sh installs the servers; this installs what the tests themselves use.
+if ! command -v curl >/dev/null || ! /usr/bin/python3 -c 'import pytest, requests' 2>/dev/null; then
     apt-get update
-    DEBIAN_FRONTEND=noninteractive apt-get install -y mono-fastcgi-server4 nginx-light python3-pytest python3-requests curl
+    DEBIAN_FRONTEND=noninteractive apt-get install -y python3-pytest python3-requests curl
 fi
 SITE=$(mktemp -d)
 cp -r src/. "$SITE"
