@@ -77,9 +77,17 @@ public partial class resources_upLoad_UpLoad : System.Web.UI.Page
                     // 设置文件保存路径
                     string saveName = System.IO.Path.GetFileName(postedFile.FileName);
 
-                    // 保存
-                    postedFile.SaveAs(filepath + "\\" + saveName);
-                    this.Page.RegisterStartupScript(System.Guid.NewGuid().ToString(), "<script>alert('上传文件成功!')</script>");
+                    // 只保存 .zip 文件
+                    if (System.IO.Path.GetExtension(saveName).ToLower() == ".zip")
+                    {
+                        // 保存
+                        postedFile.SaveAs(filepath + "\\" + saveName);
+                        this.Page.RegisterStartupScript(System.Guid.NewGuid().ToString(), "<script>alert('上传文件成功!')</script>");
+                    }
+                    else
+                    {
+                        this.Page.RegisterStartupScript(System.Guid.NewGuid().ToString(), "<script>alert('请先选择合适的文件!')</script>");
+                    }
                 }
                 else
                 {
@@ -90,6 +98,7 @@ public partial class resources_upLoad_UpLoad : System.Web.UI.Page
         }
         catch (Exception)
         {
+            this.Page.RegisterStartupScript(System.Guid.NewGuid().ToString(), "<script>alert('上传文件失败!')</script>");
             return false;
         }
     }

@@ -152,9 +152,9 @@ public partial class UpLoadUserControl : System.Web.UI.UserControl
         }
         catch (Exception)
         {
-            // Any failure, including one thrown by the UploadFiled handler, only hides the wait
-            // message. Files already saved stay, and no alert is shown.
-            this.Page.RegisterStartupScript(Guid.NewGuid().ToString(), "<script>top.HidenWait();</script>");
+            // Any failure, including one thrown by the UploadFiled handler, shows a failure alert
+            // and hides the wait message. Files already saved stay.
+            this.Page.RegisterStartupScript(Guid.NewGuid().ToString(), "<script>alert('上传文件失败!');top.HidenWait();</script>");
             return false;
         }
     }

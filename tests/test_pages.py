@@ -12,12 +12,13 @@ def test_upload_page_saves_the_posted_file(browser, folder):
         assert saved.read() == b"zip data"
 
 
-def test_upload_page_asks_for_a_file_when_none_is_chosen(browser, folder):
+def test_upload_page_refuses_other_files_and_an_empty_choice(browser, folder):
     path = folder("Import")
-    browser.get(UPLOAD)
-    html = browser.post({"UploadButton": "上传"}, {"File": ("", b"")})
-    assert "alert('请先选择上传文件')" in html
-    assert os.listdir(path) == []
+    for chosen, alert in (("page.aspx", "请先选择合适的文件!"), ("", "请先选择上传文件")):
+        browser.get(UPLOAD)
+        html = browser.post({"UploadButton": "上传"}, {"File": (chosen, b"data")})
+        assert "alert('%s')" % alert in html
+        assert os.listdir(path) == []
 
 
 def test_download_and_log_pages_answer_with_their_empty_form(browser):
