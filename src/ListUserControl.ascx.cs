@@ -95,53 +95,42 @@ public partial class ListUserControl : System.Web.UI.UserControl
     /// </summary>
     public void BindDate()
     {
-        List<DataExchangeInfo> DataExchangeInfos = GetDataByCommand();
+        List<DataExchangeInfo> dataExchangeInfos = GetDataByCommand();
 
-
-        foreach (DataExchangeInfo DataExchangeInfo in DataExchangeInfos)
+        foreach (DataExchangeInfo dataExchangeInfo in dataExchangeInfos)
         {
-            DataExchangeInfo.CommandName = m_CommandName.ToString();
-            DataExchangeInfo.CommandText = m_CommandText;
+            dataExchangeInfo.CommandName = m_CommandName.ToString();
+            dataExchangeInfo.CommandText = m_CommandText;
         }
 
-        this.repWishList.DataSource = DataExchangeInfos;
+        this.repWishList.DataSource = dataExchangeInfos;
         this.repWishList.DataBind();
 
         if (DateSouceChange != null)
         {
-            DateSouceChange(DataExchangeInfos, new EventArgs());
+            DateSouceChange(dataExchangeInfos, new EventArgs());
         }
     }
 
-
     private List<DataExchangeInfo> GetDataByCommand()
     {
-
-        List<DataExchangeInfo> DataExchangeInfos = new List<DataExchangeInfo>();
-        DataExchangeInfo DataExchangeInfo;
+        List<DataExchangeInfo> dataExchangeInfos = new List<DataExchangeInfo>();
+        DataExchangeInfo dataExchangeInfo;
 
         string path = DirectoryHelper.GetPathByCommand(m_CommandName);
 
-
         DirectoryInfo directoryInfo = new DirectoryInfo(path);
 
-
         // Only .zip files directly in the folder are listed. An empty folder gives an empty list.
-        FileInfo[] fileInfos = directoryInfo.GetFiles("*.zip");
-
-        foreach (var fileInfo in fileInfos)
+        foreach (FileInfo fileInfo in directoryInfo.GetFiles("*.zip"))
         {
-            DataExchangeInfo = new DataExchangeInfo();
-            DataExchangeInfo.FileName = fileInfo.Name;
+            dataExchangeInfo = new DataExchangeInfo();
+            dataExchangeInfo.FileName = fileInfo.Name;
 
-            DataExchangeInfos.Add(DataExchangeInfo);
-
+            dataExchangeInfos.Add(dataExchangeInfo);
         }
 
-
-
-
-        return DataExchangeInfos;
+        return dataExchangeInfos;
     }
 
     private void DeleteFile(string fileName)
