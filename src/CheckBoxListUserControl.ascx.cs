@@ -13,7 +13,7 @@ public partial class CheckBoxListUserControl : System.Web.UI.UserControl
 {
     //命令名称
     private DataExchangeCommand m_CommandName = DataExchangeCommand.ExportSelectedData;
-    //命令莫衷
+    //命令文本
     private string m_CommandText = string.Empty;
     
     public DataExchangeCommand CommandName
@@ -112,18 +112,18 @@ public partial class CheckBoxListUserControl : System.Web.UI.UserControl
 
     public  void BindDate()
     {
-       List< DataExchangeInfo> CurbyCommandDataExchangeInfos  =GetDataByCommand();
-       foreach (DataExchangeInfo dataExchangeInfo in CurbyCommandDataExchangeInfos)
+       List< DataExchangeInfo> dataExchangeInfos = GetDataByCommand();
+       foreach (DataExchangeInfo dataExchangeInfo in dataExchangeInfos)
        {
            dataExchangeInfo.CommandName=m_CommandName.ToString();
            dataExchangeInfo.CommandText=m_CommandText;
        }
-       this.repWishList.DataSource = CurbyCommandDataExchangeInfos;
+       this.repWishList.DataSource = dataExchangeInfos;
        this.repWishList.DataBind();
 
        if(DateSouceChange != null)
        {
-           DateSouceChange(CurbyCommandDataExchangeInfos,new EventArgs());
+           DateSouceChange(dataExchangeInfos,new EventArgs());
        }
     }
     /// <summary>
@@ -154,9 +154,9 @@ public partial class CheckBoxListUserControl : System.Web.UI.UserControl
     private void DeleteFile(string fileName)
     {
         string filePath = DirectoryHelper.GetPathByCommand(this.CommandName);
-        string str = System.IO.Path.Combine(filePath, fileName); //文件物理路径
-        FileInfo fileInfo = new FileInfo(str);
+        string fullFileName = System.IO.Path.Combine(filePath, fileName); //文件物理路径
+        FileInfo fileInfo = new FileInfo(fullFileName);
         fileInfo.Attributes = FileAttributes.Normal;
-        FileSystem.DeleteFile(str);
+        FileSystem.DeleteFile(fullFileName);
     }
 }
