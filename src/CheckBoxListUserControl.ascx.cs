@@ -62,7 +62,7 @@ public partial class CheckBoxListUserControl : System.Web.UI.UserControl
     private void repWishList_ItemCommand(object source, RepeaterCommandEventArgs e)
     {
         string fileName = e.CommandArgument.ToString();
-        DataExchangeCommand commandName=(DataExchangeCommand)Enum.Parse(typeof(DataExchangeCommand), e.CommandName.ToString(), true);
+        DataExchangeCommand commandName=(DataExchangeCommand)Enum.Parse(typeof(DataExchangeCommand), e.CommandName, true);
         //DataExchangeCommand.Delete删除操作
         if (commandName == DataExchangeCommand.Delete)
         {

@@ -55,7 +55,7 @@ public partial class ListUserControl : System.Web.UI.UserControl
         string fileName = e.CommandArgument.ToString();
 
         // Parsing ignores case and throws if the command name is not a DataExchangeCommand member.
-        DataExchangeCommand command = (DataExchangeCommand)Enum.Parse(typeof(DataExchangeCommand), e.CommandName.ToString(), true);
+        DataExchangeCommand command = (DataExchangeCommand)Enum.Parse(typeof(DataExchangeCommand), e.CommandName, true);
 
         // Deletes are handled here and never forwarded to DateItemCommand. Rebinding drops the
         // removed file from the list.
