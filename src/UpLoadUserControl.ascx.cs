@@ -119,7 +119,7 @@ public partial class UpLoadUserControl : System.Web.UI.UserControl
                             System.IO.File.SetAttributes(destFile, System.IO.FileAttributes.Normal);
                         }
 
-                        postedFile.SaveAs(filepath + "\\" + fileName);
+                        postedFile.SaveAs(destFile);
 
                         if (UploadFiled != null)
                         {
